@@ -70,6 +70,7 @@ public class EventsMngr : MonoBehaviour
 
 	public static void SendOnIAPIsLoading (bool isLoading)
 	{
+		IAPisLoading = isLoading;
 		if (OnIAPIsLoading != null)
 			OnIAPIsLoading ((ObscuredBool)isLoading);
 	}
@@ -111,6 +112,12 @@ public class EventsMngr : MonoBehaviour
 	{
 		if (onGameOver != null)
 			onGameOver ();
+	}
+
+	public static void SendOnScoreChanged ()
+	{
+		if (onScoreChanged != null)
+			onScoreChanged ();
 	}
 
 	public static void SendUpdateSpeed ()
