@@ -72,13 +72,13 @@ public class EventsMngr : MonoBehaviour
 	{
 		IAPisLoading = isLoading;
 		if (OnIAPIsLoading != null)
-			OnIAPIsLoading ((ObscuredBool)isLoading);
+			OnIAPIsLoading (isLoading);
 	}
 
 	public static void SendOnSetInitialPrice (string price)
 	{
 		if (OnSetPrice != null)
-			OnSetPrice ((ObscuredString)price);
+			OnSetPrice (price);
 	}
 
 	public static void SendOnUpdatedPrice ()
@@ -90,7 +90,7 @@ public class EventsMngr : MonoBehaviour
 	public static void SendOnIAPError (string error)
 	{
 		if (OnIAPError != null)
-			OnIAPError ((ObscuredString)error);
+			OnIAPError (error);
 	}
 
 	public static void SendOnIAPPurchased ()
